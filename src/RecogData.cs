@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Drawing.Imaging;
+using System.IO;
 
 namespace MTGCardJapanizer
 {
@@ -17,7 +18,7 @@ namespace MTGCardJapanizer
 
         SolidBrush fbrush = new SolidBrush(Color.Black);
         Pen bPen = new Pen(Color.Blue, 1);
-        private const string dir = "bmp";
+        public const string dir = "bmp";
 
         Bitmap m = null;
         byte[] data;
@@ -118,13 +119,13 @@ namespace MTGCardJapanizer
         }
 
         /// <summary>
-        /// Loads a saved glyph from the relative path bmp\num_cnum.png. The bounds scan looks only
+        /// Loads a saved glyph from the relative path num_cnum.png in dir. The bounds scan looks only
         /// at the top-left 14x14 pixels.
         /// </summary>
         public RecogData(int num, int cnum, char c, int oy_)
         {
             C = c; oy = oy_;
-            Bitmap image = new Bitmap("bmp\\" + num.ToString() + "_" + cnum.ToString() + ".png");
+            Bitmap image = new Bitmap(Path.Combine(dir, num.ToString() + "_" + cnum.ToString() + ".png"));
             Graphics g = Graphics.FromImage(image);
 
             #region getdata
@@ -208,11 +209,11 @@ namespace MTGCardJapanizer
         /// </summary>
         public LMatch Recognize(byte[] dots,int top,int margin, bool black_flag,bool  wmode)
         {
-            // A 1x1 glyph has no usable ink. It reports zero misses and int.MaxValue matches (note
-            // that the constructor takes miss first).
+            // A 1x1 glyph has no usable ink. It reports zero matches and int.MaxValue misses (note
+            // that the constructor takes miss first), so it never beats a real glyph.
             if (Width == 1 && Height == 1)
             {
-                return new LMatch(0, int.MaxValue,1,1);
+                return new LMatch(int.MaxValue, 0,1,1);
             }
             int match = 0;
             int miss = 0;
@@ -249,13 +250,14 @@ namespace MTGCardJapanizer
                     }
                     else
                     {
-                        if (data[pointLog] == dots[pointSrc] && dots[pointSrc] == 255)
+                        // Light dots are ink here, while data still holds 0 for ink.
+                        if (data[pointLog] == 0 && dots[pointSrc] == 255)
                         {
                             match++;
                             continue;
                         }
-                        if (data[pointLog] != dots[pointSrc] && dots[pointSrc] == 255 ||
-                            data[pointLog] != dots[pointSrc] && data[pointLog] == 255)
+                        if (data[pointLog] == 0 && dots[pointSrc] == 0 ||
+                            data[pointLog] == 1 && dots[pointSrc] == 255)
                         {
                             miss++;
                             continue;
