@@ -83,6 +83,7 @@ namespace MTGCardJapanizer
                 {
                     if (!File.Exists(Filename()))
                     {
+                        Directory.CreateDirectory(setname);
                         map.Save(Filename());
                     }
                 }
