@@ -2,17 +2,6 @@ namespace MTGCardJapanizer
 {
     partial class Form1
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         private void InitializeComponent()
@@ -34,150 +23,71 @@ namespace MTGCardJapanizer
             this.textBoxResult = new System.Windows.Forms.TextBox();
             this.pictureBoxGlyphs = new System.Windows.Forms.PictureBox();
             this.pictureBoxScan = new System.Windows.Forms.PictureBox();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxGlyphs)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxScan)).BeginInit();
             this.SuspendLayout();
-            // 
-            // labelSet
-            // 
             this.labelSet.AutoSize = true;
             this.labelSet.Location = new System.Drawing.Point(12, 15);
             this.labelSet.Name = "labelSet";
-            this.labelSet.TabIndex = 0;
             this.labelSet.Text = "Set";
-            // 
-            // textBoxSet
-            // 
             this.textBoxSet.Location = new System.Drawing.Point(50, 12);
             this.textBoxSet.Name = "textBoxSet";
             this.textBoxSet.Size = new System.Drawing.Size(50, 19);
-            this.textBoxSet.TabIndex = 1;
-            // 
-            // labelNum
-            // 
             this.labelNum.AutoSize = true;
             this.labelNum.Location = new System.Drawing.Point(110, 15);
             this.labelNum.Name = "labelNum";
-            this.labelNum.TabIndex = 2;
             this.labelNum.Text = "No.";
-            // 
-            // textBoxNum
-            // 
             this.textBoxNum.Location = new System.Drawing.Point(140, 12);
             this.textBoxNum.Name = "textBoxNum";
             this.textBoxNum.Size = new System.Drawing.Size(60, 19);
-            this.textBoxNum.TabIndex = 3;
-            // 
-            // labelName
-            // 
             this.labelName.AutoSize = true;
             this.labelName.Location = new System.Drawing.Point(210, 15);
             this.labelName.Name = "labelName";
-            this.labelName.TabIndex = 4;
             this.labelName.Text = "Name";
-            // 
-            // textBoxName
-            // 
             this.textBoxName.Location = new System.Drawing.Point(250, 12);
             this.textBoxName.Name = "textBoxName";
             this.textBoxName.Size = new System.Drawing.Size(160, 19);
-            this.textBoxName.TabIndex = 5;
-            // 
-            // buttonLoad
-            // 
             this.buttonLoad.Location = new System.Drawing.Point(420, 10);
             this.buttonLoad.Name = "buttonLoad";
             this.buttonLoad.Size = new System.Drawing.Size(75, 23);
-            this.buttonLoad.TabIndex = 6;
             this.buttonLoad.Text = "Load";
-            this.buttonLoad.UseVisualStyleBackColor = true;
             this.buttonLoad.Click += new System.EventHandler(this.buttonLoad_Click);
-            // 
-            // labelX
-            // 
             this.labelX.AutoSize = true;
             this.labelX.Location = new System.Drawing.Point(12, 43);
             this.labelX.Name = "labelX";
-            this.labelX.TabIndex = 7;
             this.labelX.Text = "X";
-            // 
-            // textBoxX
-            // 
             this.textBoxX.Location = new System.Drawing.Point(30, 40);
             this.textBoxX.Name = "textBoxX";
             this.textBoxX.Size = new System.Drawing.Size(60, 19);
-            this.textBoxX.TabIndex = 8;
-            // 
-            // labelY
-            // 
             this.labelY.AutoSize = true;
             this.labelY.Location = new System.Drawing.Point(100, 43);
             this.labelY.Name = "labelY";
-            this.labelY.TabIndex = 9;
             this.labelY.Text = "Y";
-            // 
-            // textBoxY
-            // 
             this.textBoxY.Location = new System.Drawing.Point(118, 40);
             this.textBoxY.Name = "textBoxY";
             this.textBoxY.Size = new System.Drawing.Size(60, 19);
-            this.textBoxY.TabIndex = 10;
-            // 
-            // checkBoxWide
-            // 
             this.checkBoxWide.AutoSize = true;
             this.checkBoxWide.Location = new System.Drawing.Point(190, 41);
             this.checkBoxWide.Name = "checkBoxWide";
-            this.checkBoxWide.TabIndex = 11;
             this.checkBoxWide.Text = "Wide";
-            this.checkBoxWide.UseVisualStyleBackColor = true;
-            // 
-            // checkBoxWhite
-            // 
             this.checkBoxWhite.AutoSize = true;
             this.checkBoxWhite.Location = new System.Drawing.Point(250, 41);
             this.checkBoxWhite.Name = "checkBoxWhite";
-            this.checkBoxWhite.TabIndex = 12;
             this.checkBoxWhite.Text = "White text";
-            this.checkBoxWhite.UseVisualStyleBackColor = true;
-            // 
-            // buttonRecognize
-            // 
             this.buttonRecognize.Enabled = false;
             this.buttonRecognize.Location = new System.Drawing.Point(420, 38);
             this.buttonRecognize.Name = "buttonRecognize";
             this.buttonRecognize.Size = new System.Drawing.Size(75, 23);
-            this.buttonRecognize.TabIndex = 13;
             this.buttonRecognize.Text = "Recognize";
-            this.buttonRecognize.UseVisualStyleBackColor = true;
             this.buttonRecognize.Click += new System.EventHandler(this.buttonRecognize_Click);
-            // 
-            // textBoxResult
-            // 
             this.textBoxResult.Location = new System.Drawing.Point(12, 68);
             this.textBoxResult.Name = "textBoxResult";
             this.textBoxResult.ReadOnly = true;
             this.textBoxResult.Size = new System.Drawing.Size(200, 19);
-            this.textBoxResult.TabIndex = 14;
-            // 
-            // pictureBoxGlyphs
-            // 
             this.pictureBoxGlyphs.Location = new System.Drawing.Point(220, 68);
             this.pictureBoxGlyphs.Name = "pictureBoxGlyphs";
             this.pictureBoxGlyphs.Size = new System.Drawing.Size(275, 19);
-            this.pictureBoxGlyphs.TabIndex = 15;
-            this.pictureBoxGlyphs.TabStop = false;
-            // 
-            // pictureBoxScan
-            // 
             this.pictureBoxScan.Location = new System.Drawing.Point(12, 96);
             this.pictureBoxScan.Name = "pictureBoxScan";
             this.pictureBoxScan.Size = new System.Drawing.Size(483, 680);
-            this.pictureBoxScan.TabIndex = 16;
-            this.pictureBoxScan.TabStop = false;
-            // 
-            // Form1
-            // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(507, 788);
@@ -200,8 +110,6 @@ namespace MTGCardJapanizer
             this.Controls.Add(this.labelSet);
             this.Name = "Form1";
             this.Text = "MTGCardJapanizer";
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxGlyphs)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxScan)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
