@@ -68,10 +68,12 @@ namespace MTGCardJapanizer
 
                     if (!File.Exists(Filename()))
                     {
-                        WebClient client = new WebClient();
-                        Stream stream = client.OpenRead(url());
-                        map = new Bitmap(stream);
-                        stream.Close();
+                        using (WebClient client = new WebClient())
+                        {
+                            // A bitmap reads its stream for as long as it lives, so the scan is kept in memory.
+                            Stream stream = new MemoryStream(client.DownloadData(url()));
+                            map = new Bitmap(stream);
+                        }
                     }
                     else
                     {
