@@ -83,7 +83,7 @@ namespace MTGCardJapanizer
                 catch (Exception ex) { MessageBox.Show(ex.Message + ex.StackTrace); }
                 try
                 {
-                    if (!File.Exists(Filename()))
+                    if (map != null && !File.Exists(Filename()))
                     {
                         Directory.CreateDirectory(setname);
                         map.Save(Filename());
