@@ -50,7 +50,7 @@ namespace MTGCardJapanizer
             IntPtr ptr = pix.Scan0;
 
             byte[] pix_data = new byte[image.Width * image.Height * 4];
-            System.Runtime.InteropServices.Marshal.Copy(ptr, pix_data, 0, image.Width * image.Height * 4);
+            Marshal.Copy(ptr, pix_data, 0, image.Width * image.Height * 4);
             image.UnlockBits(pix);
 
             m = image;
@@ -133,7 +133,7 @@ namespace MTGCardJapanizer
             IntPtr ptr = pix.Scan0;
 
             byte[] pix_data = new byte[image.Width * image.Height * 4];
-            System.Runtime.InteropServices.Marshal.Copy(ptr, pix_data, 0, image.Width * image.Height * 4);
+            Marshal.Copy(ptr, pix_data, 0, image.Width * image.Height * 4);
             image.UnlockBits(pix);
             #endregion
             m = image;
