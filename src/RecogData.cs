@@ -177,10 +177,10 @@ namespace MTGCardJapanizer
             {
                 for (int x = 0; x < Width; x++)
                 {
-                    int area = ((y + oy) * F_WIDTH + x + 2) * 4;
+                    int point = ((y + oy) * F_WIDTH + x + 2) * 4;
                     int index = y * Width + x;
 
-                    if (pix_data[area] == 0)
+                    if (pix_data[point] == 0)
                     {
                         data[index] = 0;
                         g.FillRectangle(fbrush, x + 2, y + oy, 1, 1);
